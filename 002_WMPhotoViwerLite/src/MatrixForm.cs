@@ -12,11 +12,7 @@ namespace WMPhotoViwerLite
         {
             string[] myNames = { "M11", "M12", "M21", "M22", "OffsetX", "OffsetY" };
             this.Text = "行列入力";
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.ClientSize = new System.Drawing.Size(250, 230);
+            DialogLayout.SetFrame(this, 250, 230);
 
             for (int i = 0; i < 6; i++)
             {
@@ -37,20 +33,10 @@ namespace WMPhotoViwerLite
                 this.myFields[i] = myField;
             }
 
-            Button myOKButton = new Button();
-            myOKButton.Text = "OK";
-            myOKButton.DialogResult = DialogResult.OK;
-            myOKButton.SetBounds(70, 195, 80, 25);
+            Button myOKButton = DialogLayout.AddButton(this, "OK", DialogResult.OK, 70, 195);
             myOKButton.Click += new EventHandler(OKClick);
-            this.Controls.Add(myOKButton);
             this.AcceptButton = myOKButton;
-
-            Button myCancelButton = new Button();
-            myCancelButton.Text = "キャンセル";
-            myCancelButton.DialogResult = DialogResult.Cancel;
-            myCancelButton.SetBounds(155, 195, 80, 25);
-            this.Controls.Add(myCancelButton);
-            this.CancelButton = myCancelButton;
+            this.CancelButton = DialogLayout.AddButton(this, "キャンセル", DialogResult.Cancel, 155, 195);
         }
 
         private void OKClick(object sender, EventArgs args)

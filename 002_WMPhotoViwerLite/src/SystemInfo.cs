@@ -9,7 +9,7 @@ namespace WMPhotoViwerLite
         public SystemInfo()
         {
             this.Text = "パフォーマンス情報";
-            InfoDialog.Build(this, "OS バージョン:  " + Environment.OSVersion.ToString() + "\r\n" +
+            DialogLayout.BuildInfo(this, "OS バージョン:  " + Environment.OSVersion.ToString() + "\r\n" +
                                    "CLR バージョン:  " + Environment.Version.ToString() + "\r\n" +
                                    "プロセッサ数:  " + Environment.ProcessorCount.ToString() + "\r\n" +
                                    "64ビット プロセス:  " + Environment.Is64BitProcess.ToString() + "\r\n" +

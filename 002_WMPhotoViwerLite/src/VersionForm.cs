@@ -9,7 +9,7 @@ namespace WMPhotoViwerLite
         public VersionForm()
         {
             this.Text = "バージョン情報";
-            InfoDialog.Build(this, "HD Photo Viewer\r\n" +
+            DialogLayout.BuildInfo(this, "HD Photo Viewer\r\n" +
                                    "Version " + typeof(VersionForm).Assembly.GetName().Version.ToString());
         }
     }
