@@ -123,6 +123,7 @@ namespace WMPhotoViwerLite
                 // has already been reset.
                 try
                 { 
+                    filename = System.IO.Path.GetFullPath(filename);    // 相対パスは絶対パスに
                     myBitMap.UriSource = new Uri(filename);
                     myBitMap.EndInit();
                 }
@@ -455,16 +456,17 @@ namespace WMPhotoViwerLite
             // The path already ends in a backslash, so it gets a doubled separator, which Windows
             // path parsing tolerates. If no image has been opened, OpenFileName is null and the
             // program starts with no argument.
-            System.Diagnostics.Process.Start( CurrentDirect +  "\\weox.exe", OpenFileName);
+            // 空白を含むパスも一つの引数になるよう引用符で囲む
+            System.Diagnostics.Process.Start( CurrentDirect +  "\\weox.exe", OpenFileName == null ? null : "\"" + OpenFileName + "\"");
         }
 
         private void HDPVBoot(object sender, RoutedEventArgs e)    // HDP Viewer(別のインスタンス)
         { 
             // The new viewer window runs its own constructor, so it also reads the command line
-            // and loads argv[1] before loading the current file.
+            // and loads argv[1] before loading the current file, if one is open.
             Window1 myV1 = new Window1();
             myV1.Show();
-            myV1.DrawImageFile(OpenFileName);
+            if (OpenFileName != null) myV1.DrawImageFile(OpenFileName);
         }
 
         private void Effect0(object sender, RoutedEventArgs r )    // EffectなしRevert to Origianal

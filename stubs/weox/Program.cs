@@ -10,8 +10,8 @@ namespace weox
         [STAThread]
         static void Main(string[] args)
         {
-            // WEOXBoot は引数を引用符で囲まないので、空白を含むパスは分かれて届く
-            string myPath = string.Join(" ", args);
+            // パスは最初の引数として届く
+            string myPath = args.Length == 0 ? "" : args[0];
             MessageBox.Show(myPath == "" ? "パスが渡されていません (no path)" : myPath, "weox");
         }
     }
