@@ -22,7 +22,7 @@ namespace WMPhotoViwerLite
         double BaseR90;
         double GridBaseR45;
 
-        System.Windows.Media.Effects.BitmapEffect DeaultBM;
+        System.Windows.Media.Effects.BitmapEffect DefaultBitmapEffect;
         System.Windows.Media.Brush DefaultContextMenuBrush;
 
 
@@ -75,13 +75,13 @@ namespace WMPhotoViwerLite
         {
             // These are captured before any effect or theme is applied, so that Effect0 and
             // ThemeDefault can put them back.
-            DeaultBM = image1.BitmapEffect;
+            DefaultBitmapEffect = image1.BitmapEffect;
             DefaultContextMenuBrush = CMenuImage.Background;
-            PainMainManuDefault();
+            PaintMainMenuDefault();
         }
 
 
-        private void PainMainManuDefault()     // メインメニュー背景(Flat)
+        private void PaintMainMenuDefault()     // メインメニュー背景(Flat)
         { 
             System.Windows.Media.LinearGradientBrush myLGBrush = new System.Windows.Media.LinearGradientBrush();
             myLGBrush.StartPoint = new System.Windows.Point(0.5, 0);
@@ -93,18 +93,18 @@ namespace WMPhotoViwerLite
 
         private void OpenFile(object sender, EventArgs args)     // File Open
         { 
-            Microsoft.Win32.OpenFileDialog myOpenFileDebvace = new Microsoft.Win32.OpenFileDialog();
-            myOpenFileDebvace.Filter = "Image Files(*.BMP;*.JPEG;*.GIF;*.TIFF;*.PNG;*.WDP)|*.BMP;*.JPG;*.JPEG;*.GIF;*.TIFF;*.TIF;*.PNG;*.WDP;*.HDP" +
+            Microsoft.Win32.OpenFileDialog myOpenFileDialog = new Microsoft.Win32.OpenFileDialog();
+            myOpenFileDialog.Filter = "Image Files(*.BMP;*.JPEG;*.GIF;*.TIFF;*.PNG;*.WDP)|*.BMP;*.JPG;*.JPEG;*.GIF;*.TIFF;*.TIF;*.PNG;*.WDP;*.HDP" +
                                        "|HD Photo(.wdp .hdp)|*.HDP;*.WDP" +
                                        "|PNG|*.PNG|BMP|*.BMP" +
                                        "|TIFF|*.TIF;*.TIFF|JPEG|*.JPG;*.JPEG|GIF|*.GIF|All files (*.*)|*.*" ;
          
-            myOpenFileDebvace.ShowDialog();
+            myOpenFileDialog.ShowDialog();
             // A cancelled dialog leaves FileName as an empty string, so checking for empty is
             // enough to skip loading.
-            if (myOpenFileDebvace.FileName != "")    //アプリ終了>画像未選択> != nullなし
+            if (myOpenFileDialog.FileName != "")    //アプリ終了>画像未選択> != nullなし
             { 
-                DrawImageFile(myOpenFileDebvace.FileName);
+                DrawImageFile(myOpenFileDialog.FileName);
             }
         }
 
@@ -471,7 +471,7 @@ namespace WMPhotoViwerLite
 
         private void Effect0(object sender, RoutedEventArgs r )    // EffectなしRevert to Origianal
         {
-            image1.BitmapEffect = DeaultBM;
+            image1.BitmapEffect = DefaultBitmapEffect;
         }
 
         private void Effect1(object sender, RoutedEventArgs r )
@@ -591,7 +591,7 @@ namespace WMPhotoViwerLite
 
 
             this.CMenuImage.Background = this.DefaultContextMenuBrush;
-            PainMainManuDefault();
+            PaintMainMenuDefault();
         }
 
        
@@ -773,7 +773,7 @@ namespace WMPhotoViwerLite
             { 
                 
                 DirectoryInfo mydirInf = new DirectoryInfo(diag.SelectedPath);
-                FileInfo[] susblocks = mydirInf.GetFiles();
+                FileInfo[] myFiles = mydirInf.GetFiles();
 
                 int MyStock2Actual = 0;
                 // PictureBurst always receives an array of exactly 48 paths, built from the images
@@ -784,9 +784,9 @@ namespace WMPhotoViwerLite
                 System.Collections.Generic.List<string> stk2DShowQueL = new System.Collections.Generic.List<string>();
                 
                 // いくつのファイルが選択されたか見る
-                foreach (FileInfo susblock in susblocks)
+                foreach (FileInfo myFile in myFiles)
                 {
-                    stkExt   = Path.GetExtension(susblock.FullName);
+                    stkExt   = Path.GetExtension(myFile.FullName);
                     // The extension test is case-sensitive and accepts only all-upper or all-lower
                     // spellings, so a name like ".Jpg" is skipped. The .HDP extension is not in
                     // this list, although the open dialog accepts it.
@@ -800,12 +800,12 @@ namespace WMPhotoViwerLite
                         // branch below runs and the array is used as filled here.
                         if (MyStock2Actual < 48)
                         {
-                            stk2DShowQue[MyStock2Actual] = susblock.FullName;
-                            stk2DShowQueL.Add( susblock.FullName);
+                            stk2DShowQue[MyStock2Actual] = myFile.FullName;
+                            stk2DShowQueL.Add( myFile.FullName);
                         }
                         else
                         { 
-                            stk2DShowQueL.Add( susblock.FullName);
+                            stk2DShowQueL.Add( myFile.FullName);
                         }
                         MyStock2Actual++;
                     }
@@ -839,13 +839,13 @@ namespace WMPhotoViwerLite
                     // replacement, so the same file can appear more than once and some files never
                     // appear. The seed is the low 32 bits of the current tick count, so two calls
                     // within the same tick give the same selection.
-                    System.Random MersenneTT = new Random((int)DateTime.Now.Ticks);
+                    System.Random myRandom = new Random((int)DateTime.Now.Ticks);
                     // This draw is overwritten by the first pass of the loop below, so the result
                     // does not depend on it.
-                    msd = MersenneTT.Next(stk2DShowQueL.Count);
+                    msd = myRandom.Next(stk2DShowQueL.Count);
                     for (msr = 0; msr < 48; msr++)
                     {
-                        msd = MersenneTT.Next(stk2DShowQueL.Count);
+                        msd = myRandom.Next(stk2DShowQueL.Count);
                         stk2DShowQue[msr] = stk2DShowQueL[msd];
                     }
                 }
